@@ -1,0 +1,13 @@
+using System.Drawing;
+
+namespace HouseClientHelper
+{
+    public enum WaterItemType
+    {
+        Text,
+        Image,
+        Background
+    }
+
+
+}
