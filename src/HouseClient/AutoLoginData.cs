@@ -1,6 +1,4 @@
 using System;
-using SHDocVw;
-using MSHTML;
 
 namespace HouseClient
 {

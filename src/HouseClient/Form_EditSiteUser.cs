@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using HouseCommon;
 using Gipmis.Client.Utils;
 using HouseClient.DataBean;
-using HouseClient.Helper;
 using HouseCommon.DataBean;
 
 namespace HouseClient

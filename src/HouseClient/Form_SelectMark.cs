@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using HouseCommon;
 using HouseCommon.DataBean;
-using HouseClient.Controls;
-using HouseResource.Properties;
 
 namespace HouseClient
 {

@@ -216,9 +216,9 @@ namespace HouseClient
                     sb.AppendLine("个税：" + (txtprice.FloatValue * txtUserCess.FloatValue / 100f).ToString() + "万元");
                 }
                 if (txtLandCess.Visible) {
-                    // This is always 1% of the price, whatever txtLandCess holds. For example, 150
-                    // gives 1.5万元.
-                    sb.AppendLine("土地出让金：" + (txtprice.FloatValue / 100f).ToString()+"万元");
+                    // Price times the txtLandCess rate. For example, 150 at a rate of 1 gives
+                    // 1.5万元.
+                    sb.AppendLine("土地出让金：" + (txtprice.FloatValue * txtLandCess.FloatValue / 100f).ToString()+"万元");
                 
                 }
                 sb.AppendLine("产权登记费：80，" + "交易服务费：" + changeCess);

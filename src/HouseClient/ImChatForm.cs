@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Gipmis.Client.Utils;
 using HouseCommon;
 using HouseCommon.DataBean;
-using HouseClient.Controls;
 
 namespace HouseClient
 {
@@ -18,4 +17,8 @@ namespace HouseClient
 
     internal delegate void SendMessageResult(ImChatForm form, string to, string msg, DateTime sendTime, bool isSend);
     internal delegate void AppendMessage(ImChatForm form, List<ImMessageItem> msgs);
+
+    public class ImChatForm : Form
+    {
+    }
 }

@@ -2,7 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using HouseCommon;
 using HouseCommon.DataBean;
-using HouseClient.UI.Controls;
 
 namespace HouseClient
 {

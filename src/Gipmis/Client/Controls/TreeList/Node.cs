@@ -1,0 +1,6 @@
+namespace Gipmis.Client.Controls.TreeList
+{
+    public class Node
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace HouseClient.DataBean
+{
+    public enum TemplateType
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace HouseCommon.DataBean
+{
+    public class ImMessageItem
+    {
+    }
+
+    public class InputImageCodeArgs
+    {
+    }
+}
