@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Gipmis.Client.Controls;
+using Gipmis.Client.Utils;
 using Gipmis.Model;
 using HouseCommon;
 using Xunit;
@@ -175,6 +176,7 @@ namespace HouseClient.Tests
         [Fact]
         public void MapTabWritesTheFilledPage()
         {
+            ZalvavanHost.Init();
             HouseGlobal.CurrentUser.City = "上海";
             string page = Path.Combine(CityManager.UserPath, "MapInfo.html");
             foreach (string mapInfo in new[] { "121.47,31.23", "121.47" })
