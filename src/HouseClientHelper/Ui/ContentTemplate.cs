@@ -21,7 +21,6 @@ namespace HouseClientHelper.Ui
             StartPosition = FormStartPosition.CenterParent;
             txtContent = AddTo(this, new TextBox { Multiline = true, Height = 195, ScrollBars = ScrollBars.Vertical }, 10, 10, 400);
             AddTo(this, new Button(), 330, 215, 80, "保存").Click += btnSave_Click;
-            IsTopContent = false;
         }
 
         /// <summary>
