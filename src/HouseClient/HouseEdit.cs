@@ -267,7 +267,13 @@ namespace HouseClient
             ShowError("当房源没有图片时，会使用此图片", lbSetHousePic);
         }
         private void lbSetHousePic_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            HouseGlobal.OpenUrl(StringResource.ServerHost + "user/sethousepic.aspx?username=" + System.Web.HttpUtility.UrlEncode(HouseGlobal.CurrentUser.UserName) + "&password=" + System.Web.HttpUtility.UrlEncode(HouseGlobal.CurrentUser.Password));
+            // The user name and password are posted by a page in the user folder, so they stay
+            // out of the address, the browser's history and the server's logs.
+            string pagePath = System.IO.Path.Combine(HouseCommon.CityManager.UserPath, "SetHousePic.html");
+            System.IO.File.WriteAllText(pagePath, "<html><body onload=\"document.forms[0].submit()\"><form method=\"post\" action=\"" + StringResource.ServerHost + "user/sethousepic.aspx\">"
+                + "<input type=\"hidden\" name=\"username\" value=\"" + System.Web.HttpUtility.HtmlAttributeEncode(HouseGlobal.CurrentUser.UserName) + "\" />"
+                + "<input type=\"hidden\" name=\"password\" value=\"" + System.Web.HttpUtility.HtmlAttributeEncode(HouseGlobal.CurrentUser.Password) + "\" /></form></body></html>", System.Text.Encoding.UTF8);
+            HouseGlobal.OpenUrl(pagePath);
         }
 
         private void txtWymc_SelectedIndexChanged(object sender, EventArgs e) {
@@ -550,8 +556,9 @@ namespace HouseClient
         }
 
         private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            HouseClientHelper.Ui.SchoolManager schoolManager = new HouseClientHelper.Ui.SchoolManager();
-            schoolManager.ShowDialog();
+            using (HouseClientHelper.Ui.SchoolManager schoolManager = new HouseClientHelper.Ui.SchoolManager()) {
+                schoolManager.ShowDialog();
+            }
         }
     
         private void btnFullSureen_Click(object sender, EventArgs e) { 

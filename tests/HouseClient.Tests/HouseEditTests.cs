@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -171,6 +172,37 @@ namespace HouseClient.Tests
                 Assert.Equal(string.Empty, community.Text);
                 Assert.Equal(CityManager.Instance.GetCommonList("中远两湾城"), community.Items.Cast<string>());
             }
+        }
+
+        [Fact]
+        public void SetHousePictureLinkPostsThePasswordOutsideTheAddress()
+        {
+            ZalvavanHost.Init();
+            HouseGlobal.CurrentUser.UserName = "agent";
+            HouseGlobal.CurrentUser.Password = "pw123456";
+            string bin = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            string opened = Path.Combine(bin, "opened.txt");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                using (HouseEdit form = Open(new HouseData()))
+                {
+                    Reach.Call(form, "lbSetHousePic_LinkClicked", null, null);
+                }
+                Reach.Pump(() => File.Exists(opened) && new FileInfo(opened).Length > 0);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            string url = File.ReadAllText(opened).Trim();
+            Assert.DoesNotContain("pw123456", url);
+            string page = File.ReadAllText(url);
+            Assert.Contains("method=\"post\" action=\"" + StringResource.ServerHost + "user/sethousepic.aspx\"", page);
+            Assert.Contains("name=\"password\" value=\"pw123456\"", page);
         }
 
         [Fact]

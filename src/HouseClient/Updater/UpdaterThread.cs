@@ -129,12 +129,12 @@ namespace HouseClient.Updater
             {
                 try
                 {
-                    //最终检测到任何异常都进行回调
+                    //最终检测到任何异常都进行回调，停止了线程的不回调
                     if (_updater == null)
                     {
                         LogManager.Error("KeepUpdate _updater is null .");
                     }
-                    else
+                    else if (_running)
                     {
                         LogManager.Error("KeepUpdate call _updater function : "
                             + needUpgrade);
