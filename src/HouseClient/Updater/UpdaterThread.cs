@@ -52,7 +52,7 @@ namespace HouseClient.Updater
                                                    config.UpdaterVersion));
                     if (SystemSettingManager.Setting.UpdaterVersion == config.UpdaterVersion)
                     {
-                        LogManager.Error(string.Format("KeepUpdate updater is new ."));
+                        LogManager.Error("KeepUpdate updater is new .");
                     }
                     else
                     {
@@ -87,7 +87,7 @@ namespace HouseClient.Updater
                                 Directory.Delete(destPath, true);
 
                                 //存储升级程序文件最新版本号
-                                SystemSettingManager.SaveUpdaterVersion(config.UpdaterVersion); ;
+                                SystemSettingManager.SaveUpdaterVersion(config.UpdaterVersion);
                                 break;
                             }
                             catch (Exception ex)
@@ -105,7 +105,7 @@ namespace HouseClient.Updater
                                                    config.LastVersion));
                     if (SystemSettingManager.Setting.ClientVersion == config.LastVersion)
                     {
-                        LogManager.Error(string.Format("KeepUpdate main program is new ."));
+                        LogManager.Error("KeepUpdate main program is new .");
                     }
                     else
                     {
