@@ -350,123 +350,123 @@ namespace HouseClient
                     btnAddHouseDb.Enabled = false;
                     GetCurrentHouseData();
                     HouseData tempData = CurrentData;
-                    Dictionary<string, string> eiyHouse = new Dictionary<string, string>();
+                    Dictionary<string, string> customerInfo = new Dictionary<string, string>();
                     
                     //出售出租类型
-                    string szcztype ="";
+                    string code ="";
                     // Parking uses codes 3/4 for sell/rent, while every other type uses 1/2.
                     if (tempData.SubType == HouseDataSubType.Park) {
-                        szcztype = rbDataTypeSell.Checked ? "3" : "4";
+                        code = rbDataTypeSell.Checked ? "3" : "4";
                     }
-                    else szcztype = rbDataTypeSell.Checked ? "1" : "2";
+                    else code = rbDataTypeSell.Checked ? "1" : "2";
 
-                    eiyHouse["CType"] = szcztype;
-                    eiyHouse["InfoSource"] = "到店";
+                    customerInfo["CType"] = code;
+                    customerInfo["InfoSource"] = "到店";
 
                     //房屋类型
-                    szcztype = tempData.SubTypeName;
+                    code = tempData.SubTypeName;
                     // Any subtype name not listed falls back to "1".
-                    switch (szcztype) {
+                    switch (code) {
                         case "普通住宅":
-                            szcztype = "1";
+                            code = "1";
                             break;
                         case "别墅":
-                            szcztype = "2";
+                            code = "2";
                             break;
                         case "商铺":
-                            szcztype = "3";
+                            code = "3";
                             break;
                         case "写字楼":
-                            szcztype = "4";
+                            code = "4";
                             break;
                         case "厂房":
-                            szcztype = "5";
+                            code = "5";
                             break;
                         case "仓库":
-                            szcztype = "6";
+                            code = "6";
                             break;
                         case "土地":
-                            szcztype = "7";
+                            code = "7";
                             break;
                         case "车位":
-                            szcztype = "8";
+                            code = "8";
                             break;
                         default:
-                            szcztype = "1";
+                            code = "1";
                             break;
                     }
-                    eiyHouse["BuildType"] = szcztype;
+                    customerInfo["BuildType"] = code;
                     //楼盘名称
-                    eiyHouse["Region"] = tempData.Wymc;
+                    customerInfo["Region"] = tempData.Wymc;
                     //小区名称
-                    eiyHouse["Round"] = tempData.CommName;
-                    eiyHouse["Houses"] = tempData.AreaName;
+                    customerInfo["Round"] = tempData.CommName;
+                    customerInfo["Houses"] = tempData.AreaName;
 
                     // The current year minus HouseAge is banded: 2 or less gives "1", 3–5 gives
                     // "2", 6–10 gives "3", and anything above gives "4". For example, 2020 − 2015
                     // = 5 gives "2".
-                    int jj = DateTime.Now.Year - tempData.HouseAge;
-                    szcztype = "4";
-                    if (jj <= 2) szcztype = "1";
-                    else if (jj <= 5) szcztype = "2";
-                    else if (jj <= 10) szcztype = "3";
+                    int age = DateTime.Now.Year - tempData.HouseAge;
+                    code = "4";
+                    if (age <= 2) code = "1";
+                    else if (age <= 5) code = "2";
+                    else if (age <= 10) code = "3";
 
-                    eiyHouse["HouseYear"] = szcztype;
-                    eiyHouse["Room_Min"] = tempData.HouseType.RoomCount.ToString();
-                    eiyHouse["Room_Max"] = tempData.HouseType.RoomCount.ToString();
-                    eiyHouse["Floor_Min"] = tempData.HouseFloor.ProFloor.ToString();
-                    eiyHouse["Floor_Max"] = tempData.HouseFloor.ProFloor.ToString();
-                    eiyHouse["Aear_Min"] = tempData.BuildArea.ToString();
-                    eiyHouse["Aear_Max"] = tempData.BuildArea.ToString();
-                    eiyHouse["Price_Min"] = tempData.Price.ToString();
-                    eiyHouse["Price_Max"] = tempData.Price.ToString();
+                    customerInfo["HouseYear"] = code;
+                    customerInfo["Room_Min"] = tempData.HouseType.RoomCount.ToString();
+                    customerInfo["Room_Max"] = tempData.HouseType.RoomCount.ToString();
+                    customerInfo["Floor_Min"] = tempData.HouseFloor.ProFloor.ToString();
+                    customerInfo["Floor_Max"] = tempData.HouseFloor.ProFloor.ToString();
+                    customerInfo["Aear_Min"] = tempData.BuildArea.ToString();
+                    customerInfo["Aear_Max"] = tempData.BuildArea.ToString();
+                    customerInfo["Price_Min"] = tempData.Price.ToString();
+                    customerInfo["Price_Max"] = tempData.Price.ToString();
                     //装修情况
-                    szcztype = tempData.FitmentType;
+                    code = tempData.FitmentType;
                     // There is no default case, so an unlisted fitment or orientation text is sent
                     // unchanged rather than as a code.
-                    switch (szcztype) {
-                        case "毛坯": szcztype = "1"; break;
-                        case "普通装修": szcztype = "2"; break;
-                        case "中装": szcztype = "3"; break;
-                        case "精装修": szcztype = "4"; break;
-                        case "豪华装修": szcztype = "5"; break;
-                        case "其它": szcztype = "6"; break;
+                    switch (code) {
+                        case "毛坯": code = "1"; break;
+                        case "普通装修": code = "2"; break;
+                        case "中装": code = "3"; break;
+                        case "精装修": code = "4"; break;
+                        case "豪华装修": code = "5"; break;
+                        case "其它": code = "6"; break;
                     }
-                    eiyHouse["Fitment"] = szcztype;
+                    customerInfo["Fitment"] = code;
                     //朝向
-                    szcztype = tempData.ShortHouseOri;
-                    switch (szcztype) {
-                        case "东": szcztype = "1"; break;
-                        case "南": szcztype = "2"; break;
-                        case "西": szcztype = "3"; break;
-                        case "北": szcztype = "4"; break;
-                        case "东西": szcztype = "5"; break;
-                        case "南北": szcztype = "6"; break;
-                        case "东南": szcztype = "7"; break;
-                        case "东北": szcztype = "8"; break;
-                        case "西南": szcztype = "9"; break;
+                    code = tempData.ShortHouseOri;
+                    switch (code) {
+                        case "东": code = "1"; break;
+                        case "南": code = "2"; break;
+                        case "西": code = "3"; break;
+                        case "北": code = "4"; break;
+                        case "东西": code = "5"; break;
+                        case "南北": code = "6"; break;
+                        case "东南": code = "7"; break;
+                        case "东北": code = "8"; break;
+                        case "西南": code = "9"; break;
                     }
-                    eiyHouse["Direct"] = szcztype;
+                    customerInfo["Direct"] = code;
                     //付款方式
-                    eiyHouse["Pay"] = "";
+                    customerInfo["Pay"] = "";
                     // Status "有效" gives LimitDate 30 and State 1. Any other status gives 3 and 3.
-                    eiyHouse["LimitDate"] =(tempData.Status=="有效")?"30": "3";
+                    customerInfo["LimitDate"] =(tempData.Status=="有效")?"30": "3";
                     //客户信息
-                    eiyHouse["CustomerName"] = tempData.CustomerData.Customer;
-                    eiyHouse["Sex"] = "男";
-                    eiyHouse["Telephone"] = tempData.CustomerData.CustomerTel;
-                    eiyHouse["UserAge"] = "";
-                    eiyHouse["Buy"] = "";
-                    eiyHouse["WorkPlace"] = "";
-                    eiyHouse["Purpose"] = "";
+                    customerInfo["CustomerName"] = tempData.CustomerData.Customer;
+                    customerInfo["Sex"] = "男";
+                    customerInfo["Telephone"] = tempData.CustomerData.CustomerTel;
+                    customerInfo["UserAge"] = "";
+                    customerInfo["Buy"] = "";
+                    customerInfo["WorkPlace"] = "";
+                    customerInfo["Purpose"] = "";
 
-                    eiyHouse["CustomerType"] = "2";
-                    eiyHouse["State"] = (tempData.Status == "有效") ? "1" : "3";
+                    customerInfo["CustomerType"] = "2";
+                    customerInfo["State"] = (tempData.Status == "有效") ? "1" : "3";
                     // The customer's own house address is used only when it has at least 3
                     // characters. Otherwise the listing address is sent.
-                    eiyHouse["Address"] = (tempData.CustomerData.HouseAddress.Length < 3) ? tempData.Address : tempData.CustomerData.HouseAddress;
+                    customerInfo["Address"] = (tempData.CustomerData.HouseAddress.Length < 3) ? tempData.Address : tempData.CustomerData.HouseAddress;
                     
-                    eiyHouse["CustomerAsk"] = "";
+                    customerInfo["CustomerAsk"] = "";
                     System.Text.StringBuilder sbRemark = new System.Text.StringBuilder();
                     sbRemark.AppendLine("户型:"+tempData.HouseType);
                     sbRemark.AppendLine("面积:" + tempData.BuildArea.ToString() + "平");
@@ -474,11 +474,11 @@ namespace HouseClient
                     sbRemark.AppendLine("房龄:"+tempData.HouseAge);
                     sbRemark.AppendLine("钥匙编号:"+txtKey.Text);
                     sbRemark.AppendLine("注:" + txtRemark.Text);
-                    eiyHouse["Remark"] = sbRemark.ToString();
+                    customerInfo["Remark"] = sbRemark.ToString();
                     // The callback may run off the UI thread, so the button is updated through
                     // Invoke. The form can close between the IsDisposed check and Invoke, and the
                     // empty catch absorbs that case.
-                    HouseClientHelper.Common.HouseEditHelper.UpdateCustomerInfo(eiyHouse, (ret) => {
+                    HouseClientHelper.Common.HouseEditHelper.UpdateCustomerInfo(customerInfo, (ret) => {
                         try {
                             if (!this.IsDisposed) {
                                 string text = ret ? "添加成功" : "操作失败，请重试";
