@@ -176,7 +176,7 @@ namespace HouseClient
                     exeTotal[0] = 1f;
                     exeTotal[1] = 3f;
                 }
-                else if (txtbuildArea.FloatValue < 140f) {
+                else if (txtbuildArea.FloatValue < builderSize) {
                     exeTotal[0] = 1.5f;
                     exeTotal[1] = 3f;
                 }
